@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace EasyControllerUtility.Classes
+{
+    /// <summary>
+    /// Holds the devices and functions loaded from a project file.
+    /// </summary>
+    public class Installation
+    {
+        public List<Device> Devices { get; set; }
+        public List<Function> Functions { get; set; }
+       
+        /// <summary>
+        /// Returns the first device whose IndividualAddress matches, or null when none does;
+        /// Devices must not be null.
+        /// </summary>
+        public Device GetDevice(int address)
+        {
+            foreach(Device D in Devices)
+            {
+                if (D.IndividualAddress == address)
+                    return D;
+            }
+            return null;
+        }
+    }
+}

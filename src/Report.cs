@@ -1,0 +1,202 @@
+using System;
+using System.Text;
+using Microsoft.Office.Interop.Word;
+using EasyControllerUtility.Classes;
+namespace EasyControllerUtility
+{
+    /// <summary>
+    /// Static state: the client and technician fields are write-only from outside and shared by
+    /// every report generated in the process.
+    /// </summary>
+    public static class Report
+    {
+        /// <summary>
+        /// Campo Completati / Esecutore
+        /// </summary>
+        public static string ProjectExecuter { private get; set; }
+        /// <summary>
+        /// Cliente
+        /// </summary>
+        public static string Company { private get; set; }
+        /// <summary>
+        /// Tecnico
+        /// </summary>
+        public static string Technician { private get; set; }
+        /// <summary>
+        /// Telefono
+        /// </summary>
+        public static string Phone { private get; set; }
+        /// <summary>
+        /// Cellulare
+        /// </summary>
+        public static string MobilePhone { private get; set; }
+        /// <summary>
+        /// Indirizzo
+        /// </summary>
+        public static string Address { private get; set; }
+        /// <summary>
+        /// Email
+        /// </summary>
+        public static string Email { private get; set; }
+
+        /// <summary>
+        /// Trasforma il value iniziale in una stringa il cui valore presenta in tutta la propria caratteristica
+        /// la prima lettera maiuscola ed il resto minuscolo.
+        /// Il metodo torna la, così definita, Stringa
+        /// </summary>
+        /// <param name="value">Stringa da modificare</param>
+        /// <returns>La Stringa con tutta la propria carattetistica modificata</returns>
+        public static string CapitalizeWords(string value)
+        {
+            // Null is rejected, while an empty string is returned unchanged.
+            if (value == null)
+            {
+                throw new ArgumentNullException("value");
+            }
+
+            if (value.Length == 0)
+            {
+                return value;
+            }
+
+            //Inizializzo la stringa
+            StringBuilder result = new StringBuilder(value.Length);
+            result.Append(char.ToUpper(value[0]));
+
+            for (int i = 1; i < value.Length; i++)
+            {
+                //Se è uno spazio allora metto la lettera in maiuscolo altrimenti minuscolo
+                char c = value[i];
+                // A letter is capitalized only when the previous character is whitespace, so
+                // "mario ROSSI" becomes "Mario Rossi" but "o'brien" stays "O'brien".
+                if (char.IsWhiteSpace(value[i - 1]))
+                    c = char.ToUpper(c);
+                else
+                    c = char.ToLower(c);
+
+                result.Append(c);
+            }
+
+            return result.ToString();
+        }
+
+        /// <summary>
+        /// Ritorna una stringa con la rappresentazione del Group Address
+        /// </summary>
+        /// <param name="address">L'Address che viene passato in input</param>
+        /// <returns>Stringa con l'Address in formato x/y/z</returns>
+        private static string printGroupAddress(int address)
+        {
+            // Main group uses 5 bits (15-11), middle 3 bits (10-8), sub 8 bits; for example 0x0A03
+            // gives 1/2/3.
+            int mainGroup = (address & 0xF800) >> 11;
+            int middleGroup = (address & 0x700) >> 8;
+            int subGroup = (address & 0xFF);
+
+            return mainGroup.ToString() + "/" + middleGroup.ToString() + "/" + subGroup.ToString();
+        }
+
+        /// <summary>
+        /// Genera una stringa contenente l'indirizzo dell'oggetto formatta in maniera tale che sia facilmente
+        /// leggibile dall'utente
+        /// </summary>
+        /// <param name="address">Address da convertire in stringa</param>
+        /// <returns>Stringa con l'Address nel formato x.y.z</returns>
+        private static string printPhyAddress(int address)
+        {
+            // Only bits 14-12 are used for the zone, so bit 15 is ignored; for example 0x1203
+            // gives 1.2.3.
+            int zone = (address & 0x7000) >> 12;
+            int line = (address & 0xF00) >> 8;
+            int device = (address & 0xFF);
+
+            // The all-ones pattern 7.15.255 (0x7FFF) is shown as "-" instead of an address.
+            if (zone == 7 && line == 15 && device == 255)
+                return "-";
+
+            return zone.ToString() + "." + line.ToString() + "." + device.ToString();
+
+        }
+
+        /// <summary>
+        /// Restituisce una stringa con il device index in un formato comprensibile
+        /// </summary>
+        /// <param name="address">L'address del dispositivo</param>
+        /// <returns>Stringa con all'interno il DevIndex</returns>
+        private static string printDevIndex(int address)
+        {
+            // Only the low byte is used; 255 is printed as "V", any other value as its number.
+            int dev = (address & 0xFF);
+
+            //Torno eseguo i controlli e torno la risposta
+            if (dev == 255)
+                return "V";
+            else
+                return dev.ToString();
+        }
+
+        #region WORD COMPATIBLE METHOD
+        /// <summary>
+        /// Scrive il testo passato dall'utente all'interno della Range passata come input,
+        /// aggiornando inoltre la Range per indirizzarla subito dopo il testo scritto
+        /// (pronto per l'inserimento di nuova roba)
+        /// </summary>
+        /// <param name="doc">Documento sul quale scrivere il testo</param>
+        /// <param name="range">Area del documento sulla quale scrivere (aggiornata alla run successiva)</param>
+        /// <param name="text">Il testo da voler scrivere</param>
+        private static void appendText(Document doc, ref Range range, string text)
+        {
+            appendText(doc, ref range, text, false, false, false);
+        }
+
+        /// <summary>
+        /// Scrive il testo passato dall'utente all'interno della Range passata come input,
+        /// aggiornando inoltre la Range per indirizzarla subito dopo il testo scritto
+        /// (pronto per l'inserimento di nuova roba). Il testo può inoltre essere personalizzato a piacere
+        /// </summary>
+        /// <param name="doc">Documento sul quale scrivere il testo</param>
+        /// <param name="range">Area del documento sulla quale scrivere (aggiornata alla run successiva)</param>
+        /// <param name="text">Il testo da voler scrivere</param>
+        /// <param name="bold">True se si vuole testo in grassetto, False altrimenti</param>
+        /// <param name="underline">True se si vuole testo sottolineato, False altrimenti</param>
+        /// <param name="italic">True se si vuole testo in corsivo, False altrimenti</param>
+        private static void appendText(Document doc, ref Range range, string text, bool bold, bool underline,
+                                       bool italic)
+        {
+            //Aggiorno i range ogni volta che cambio la collection
+            //Settando sia start che end a range.End faccio in modo che il range sottostante sia sempre valido
+            object start = range.End;
+            // Collapsing the range to its end point places new text after what is already written
+            // rather than replacing it.
+            object end = range.End;
+            range = doc.Range(ref start, ref end);
+
+            //Inserisco il testo e poi modifico i vari parametri per il settaggio personalizzato
+            range.Text = text;
+
+            // Each attribute is set explicitly in both cases so formatting from the previous run
+            // does not carry over to this text.
+            if (bold)
+                range.Font.Bold = 1;
+            else
+                range.Font.Bold = 0;
+
+            if (underline)
+                range.Font.Underline = WdUnderline.wdUnderlineSingle;
+            else
+                range.Font.Underline = WdUnderline.wdUnderlineNone;
+
+            if (italic)
+                range.Font.Italic = 1;
+            else
+                range.Font.Italic = 0;
+
+            return;
+        }
+
+        #endregion
+
+
+
+    }
+}
