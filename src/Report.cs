@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Text;
 using Microsoft.Office.Interop.Word;
 using EasyControllerUtility.Classes;
@@ -78,6 +79,110 @@ namespace EasyControllerUtility
             }
 
             return result.ToString();
+        }
+
+        /// <summary>
+        /// Scrive in un documento Word il report dell'installazione: i dati inseriti dall'utente, le
+        /// informazioni del progetto, i dispositivi con canali, oggetti di comunicazione e parametri, e
+        /// le funzioni. Salva il documento in fileName e lascia il percorso salvato in e.Result; se il
+        /// lavoro viene annullato chiude il documento senza salvarlo.
+        /// </summary>
+        /// <param name="projectDoc">Il progetto letto dal file</param>
+        /// <param name="fileName">Il percorso del report da salvare</param>
+        /// <param name="worker">Il BackgroundWorker che esegue il lavoro</param>
+        /// <param name="e">Gli argomenti del lavoro, che ricevono il risultato</param>
+        public static void Generate(EasyProjectDoc projectDoc, string fileName, BackgroundWorker worker, DoWorkEventArgs e)
+        {
+            Application word = new Application();
+            Document doc = word.Documents.Add();
+            object start = 0;
+            object end = 0;
+            Range range = doc.Range(ref start, ref end);
+
+            //Dati inseriti dall'utente
+            appendText(doc, ref range, "Report di installazione\n", true, true, false);
+            appendField(doc, ref range, "Esecutore", CapitalizeWords(ProjectExecuter));
+            appendField(doc, ref range, "Cliente", CapitalizeWords(Company));
+            appendField(doc, ref range, "Tecnico", CapitalizeWords(Technician));
+            appendField(doc, ref range, "Telefono", Phone);
+            appendField(doc, ref range, "Cellulare", MobilePhone);
+            appendField(doc, ref range, "Indirizzo", Address);
+            appendField(doc, ref range, "Email", Email);
+
+            //Informazioni del progetto
+            ProjectInformation info = projectDoc.ProjectInformation;
+            appendText(doc, ref range, "\nProgetto\n", true, true, false);
+            appendField(doc, ref range, "Nome", info.Name);
+            appendField(doc, ref range, "Cliente", info.Customer);
+            appendField(doc, ref range, "Indirizzo", info.Address);
+            appendField(doc, ref range, "Telefono", info.Phone);
+            appendField(doc, ref range, "Email", info.Email);
+            appendField(doc, ref range, "Data", info.Date);
+            appendField(doc, ref range, "Note", info.Notes);
+            appendField(doc, ref range, "Dispositivi", info.DeviceCount + " di " + info.MaxDevices);
+            appendField(doc, ref range, "Canali", info.ChannelCount + " di " + info.MaxChannels);
+            appendField(doc, ref range, "Funzioni", info.FunctionCount.ToString());
+            appendField(doc, ref range, "Ripetitori", info.RepeaterCount.ToString());
+
+            //Dispositivi con i loro canali
+            appendText(doc, ref range, "\nDispositivi\n", true, true, false);
+            foreach (Device dev in projectDoc.Installation.Devices)
+            {
+                // Come nel parser, l'annullamento viene controllato tra un dispositivo e l'altro
+                if (worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    e.Result = "Annullato";
+                    doc.Close();
+                    word.Quit();
+                    return;
+                }
+
+                appendField(doc, ref range, "\nDispositivo", printDevIndex(dev.IndividualAddress));
+                appendField(doc, ref range, "Indirizzo fisico", printPhyAddress(dev.IndividualAddress));
+                appendField(doc, ref range, "Codice", dev.GetCode());
+                appendField(doc, ref range, "Nome", dev.Name);
+                appendField(doc, ref range, "Numero di serie", dev.SerialNumber);
+
+                foreach (Channel ch in dev.Channels)
+                {
+                    appendText(doc, ref range, "Canale " + ch.ChannelIndex + ": " + ch.Name + "\n", false, false, true);
+                    foreach (CommunicationObject comObj in ch.CommunicationObjects)
+                    {
+                        appendText(doc, ref range, "    Oggetto " + comObj.IndexInDev + ": " + comObj.Name + " - " +
+                                   string.Join(", ", comObj.GroupAddresses.ConvertAll(printGroupAddress)) + "\n");
+                    }
+                    foreach (Parameter param in ch.Parameters)
+                    {
+                        appendText(doc, ref range, "    Parametro " + param.Name + " = " + param.Data + " (" +
+                                   param.Description + ")\n");
+                    }
+                }
+            }
+
+            //Funzioni con il dispositivo ed il canale a cui punta ogni loro canale
+            appendText(doc, ref range, "\nFunzioni\n", true, true, false);
+            foreach (Function func in projectDoc.Installation.Functions)
+            {
+                appendField(doc, ref range, "Funzione", func.Name);
+                foreach (FunctionChannel funCh in func.Channels)
+                {
+                    // Un canale può puntare ad un dispositivo o ad un canale che non c'è: si scrive "-"
+                    Device dev = projectDoc.Installation.GetDevice(funCh.IndividualAddr);
+                    Channel ch = (dev != null) ? dev.GetChannel(funCh.ChannelIndex) : null;
+                    string devText = (dev != null) ? printDevIndex(dev.IndividualAddress) + " (" +
+                                     printPhyAddress(dev.IndividualAddress) + ") " + dev.Name : "-";
+                    appendText(doc, ref range, "    Dispositivo " + devText + " - Canale " + funCh.ChannelIndex + ": " +
+                               ((ch != null) ? ch.Name : "-") + "\n");
+                }
+            }
+
+            //Salvo e chiudo Word
+            object file = fileName;
+            doc.SaveAs(ref file);
+            doc.Close();
+            word.Quit();
+            e.Result = fileName;
         }
 
         /// <summary>
@@ -192,6 +297,19 @@ namespace EasyControllerUtility
                 range.Font.Italic = 0;
 
             return;
+        }
+
+        /// <summary>
+        /// Scrive un campo del report: l'etichetta in grassetto seguita dal suo valore e da un a capo
+        /// </summary>
+        /// <param name="doc">Documento sul quale scrivere il testo</param>
+        /// <param name="range">Area del documento sulla quale scrivere (aggiornata alla run successiva)</param>
+        /// <param name="label">L'etichetta del campo</param>
+        /// <param name="value">Il valore del campo</param>
+        private static void appendField(Document doc, ref Range range, string label, string value)
+        {
+            appendText(doc, ref range, label + ": ", true, false, false);
+            appendText(doc, ref range, value + "\n");
         }
 
         #endregion

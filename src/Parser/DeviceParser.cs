@@ -333,6 +333,9 @@ namespace EasyControllerUtility.Parser {
 							case "Index":
 								index = UtilityParser.ParseIntValue(reader);
 								break;
+							case "Value":
+								value = UtilityParser.ParseIntValue(reader);
+								break;
 							case "Description":
 								description = UtilityParser.ParseStringValue(reader);
 								break;

@@ -31,15 +31,15 @@ namespace EasyControllerUtility.Parser
         }
 
         /// <summary>
-        /// Each char is cut to its low byte, so characters above 255 lose data. Cancelling stops
-        /// midway and leaves a partial file.
+        /// Writes the text as UTF-8, one masked byte per byte. Cancelling stops midway and leaves a
+        /// partial file.
         /// </summary>
         public static void Write(FileStream fileStream, string xml, BackgroundWorker worker, DoWorkEventArgs e)
         {
             int i = 0;
             List<byte> mask = GetMask();
             BinaryWriter bw = new BinaryWriter(fileStream);
-            foreach (char c in xml)
+            foreach (byte c in Encoding.UTF8.GetBytes(xml))
             {
                 if (worker.CancellationPending)
                 {
@@ -48,7 +48,7 @@ namespace EasyControllerUtility.Parser
                     break;
                 }
 
-                // The mask index advances once per character and wraps at the mask length.
+                // The mask index advances once per byte and wraps at the mask length.
                 byte b = (byte) ((int) c ^ mask[i]);
                 bw.Write(b);
                 if (++i >= mask.Count)
