@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Text.RegularExpressions;
 using EasyControllerUtility.Classes;
 using EasyControllerUtility.Parser;
 using Xunit;
@@ -59,6 +60,16 @@ namespace EasyControllerUtility.Tests
             FunctionChannel button = doc.Installation.Functions[0].Channels[1];
             Assert.Equal(4607, button.IndividualAddr);
             Assert.Equal("Pulsante 1", doc.Installation.GetDevice(button.IndividualAddr).GetChannel(button.ChannelIndex).Name);
+
+            // Self-closing Channels: every device and function is still read, with no channels
+            string noChannels = Path.GetTempFileName();
+            File.WriteAllText(noChannels, Regex.Replace(File.ReadAllText(Sample), "<Channels>.*?</Channels>", "<Channels />", RegexOptions.Singleline));
+            doc = Parse(noChannels, new BackgroundWorker(), out e);
+            Assert.Equal(new[] { 4355, 4607, 32767 }, doc.Installation.Devices.ConvertAll(d => d.IndividualAddress));
+            Assert.All(doc.Installation.Devices, d => Assert.Empty(d.Channels));
+            Assert.Equal(new[] { "Luci soggiorno", "Luce cucina" }, doc.Installation.Functions.ConvertAll(f => f.Name));
+            Assert.All(doc.Installation.Functions, f => Assert.Empty(f.Channels));
+            File.Delete(noChannels);
         }
 
         [Fact]

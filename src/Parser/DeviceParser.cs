@@ -91,9 +91,11 @@ namespace EasyControllerUtility.Parser {
 								break;
 							case "Channels":
 								// Channels replaces the list outright. A second Channels element
-								// would discard the channels read from the first.
-								chList = ParseDeviceChannels(reader);
-								break;
+								// would discard the channels read from the first. A self-closing
+								// Channels has no end tag to stop on, so it is skipped.
+								if(!reader.IsEmptyElement) {
+									chList = ParseDeviceChannels(reader);
+								} break;
 						} break;
 					case XmlNodeType.EndElement: 
 						if(string.Compare(reader.Name, "Device") == 0) {

@@ -38,11 +38,10 @@ namespace EasyControllerUtility.Parser
                 // The whole file is restored to text before validation, so validation and parsing
                 // both work on the in-memory string.
                 String swXml = XMLObfuscate.Read(fileStream, worker, e);
-                if (!ValidateXml(swXml, worker, e))
+                // A cancelled Read or validation keeps its "Annullato".
+                if (e.Cancel || !ValidateXml(swXml, worker, e))
                 {
-                    e.Result = "File non valido!";
-                    // When Read was cancelled it returns an empty string; validation then reports
-                    // it as invalid and this message replaces "Annullato".
+                    e.Result = e.Cancel ? e.Result : "File non valido!";
                     return null;
                 }
 

@@ -89,7 +89,11 @@ namespace EasyControllerUtility.Parser
                                 name = UtilityParser.ParseStringValue(reader);
                                 break;
                             case "Channels":
-                                functionChannels = ParseFunctionChannels(reader);
+                                // A self-closing Channels has no closing tag to stop on
+                                if (!reader.IsEmptyElement)
+                                {
+                                    functionChannels = ParseFunctionChannels(reader);
+                                }
                                 break;
                         }
 
