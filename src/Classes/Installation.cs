@@ -16,10 +16,10 @@ namespace EasyControllerUtility.Classes
         /// </summary>
         public Device GetDevice(int address)
         {
-            foreach(Device D in Devices)
+            foreach(Device dev in Devices)
             {
-                if (D.IndividualAddress == address)
-                    return D;
+                if (dev.IndividualAddress == address)
+                    return dev;
             }
             return null;
         }

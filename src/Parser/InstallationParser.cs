@@ -15,7 +15,7 @@ namespace EasyControllerUtility.Parser
         {
             // The reader is shared and advanced forward-only by the nested parsers, so each one
             // returns positioned just past its own closing tag and this loop resumes from there.
-            Installation dev = new Installation();
+            Installation installation = new Installation();
 
             while (reader.Read())
             {
@@ -28,10 +28,10 @@ namespace EasyControllerUtility.Parser
                         if (string.Compare(reader.Name, "Installation") == 0 && !reader.IsEmptyElement)
                         {
                             //Parso i dispositivi del nodo genitore
-                            dev.Devices = DeviceParser.ParseDevices(reader);
+                            installation.Devices = DeviceParser.ParseDevices(reader);
 
                             //Parso le funzioni del nodo genitore
-                            dev.Functions = FunctionParser.ParseFunctions(reader);
+                            installation.Functions = FunctionParser.ParseFunctions(reader);
                         }
                         break;
                     case XmlNodeType.EndElement:
@@ -41,7 +41,7 @@ namespace EasyControllerUtility.Parser
                         {
                             // Returning on the closing Installation tag stops reading there;
                             // anything after it in the file is not consumed here.
-                            return dev;
+                            return installation;
                         }
                         break;
                 }
@@ -49,7 +49,7 @@ namespace EasyControllerUtility.Parser
 
             // Reached only if the file ends without a closing Installation tag; the object is
             // returned with whatever was parsed so far.
-            return dev;
+            return installation;
         }
     }
 }
