@@ -49,7 +49,7 @@ namespace EasyControllerUtility.Parser
                 }
 
                 // The mask index advances once per byte and wraps at the mask length.
-                byte b = (byte) ((int) c ^ mask[i]);
+                byte b = (byte) (c ^ mask[i]);
                 bw.Write(b);
                 if (++i >= mask.Count)
                 {
@@ -69,7 +69,7 @@ namespace EasyControllerUtility.Parser
             List<byte> mask = GetMask();
             byte[] data = new byte[2];
             byte[] b = new byte[2];
-            char[] c = new char[2];
+            char[] c;
             BinaryReader br = new BinaryReader(fileStream);
             // Initial capacity only; the builder grows as needed.
             StringBuilder sb = new StringBuilder(BLOCK_SIZE * 10);
@@ -121,7 +121,7 @@ namespace EasyControllerUtility.Parser
             {
                 // Other errors are only logged, and whatever text was decoded so far is still
                 // returned.
-                Console.WriteLine(ex.Message.ToString());
+                Console.WriteLine(ex.Message);
             }
 
             //Decode fails to strip off the garbage that is read past the
