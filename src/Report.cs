@@ -233,7 +233,7 @@ namespace EasyControllerUtility
             // Only the low byte is used; 255 is printed as "V", any other value as its number.
             int dev = (address & 0xFF);
 
-            //Torno eseguo i controlli e torno la risposta
+            //Eseguo i controlli e torno la risposta
             if (dev == 255)
                 return "V";
             else
@@ -295,8 +295,6 @@ namespace EasyControllerUtility
                 range.Font.Italic = 1;
             else
                 range.Font.Italic = 0;
-
-            return;
         }
 
         /// <summary>
