@@ -48,6 +48,10 @@ namespace EasyControllerUtility.Tests
         {
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerSupportsCancellation = true;
+            // Report's fields are static: the ones it capitalizes must be set whichever test ran first
+            Report.ProjectExecuter = "";
+            Report.Company = "";
+            Report.Technician = "";
             DoWorkEventArgs e;
             EasyProjectDoc doc = ParserTests.Parse(ParserTests.Sample, worker, out e);
             string file = Path.Combine(Path.GetTempPath(), "cancelled-report.doc");
